@@ -66,8 +66,7 @@ namespace SilverlightApplication8
         {
             InitializeComponent();
 
-            // The collection is static, so every new MainPage appends another ten items to the
-            // same list. A second page would show twenty slices.
+            // Each page fills its own collection, so every page shows the same ten slices.
             getUserCollection();
             SeriesMapping directionSpecificMapping = new SeriesMapping();
             directionSpecificMapping.ChartArea = this.directionShippments;
@@ -88,7 +87,7 @@ namespace SilverlightApplication8
             this.transChart3.ItemsSource = directionShipments;
         }
 
-        private static ObservableCollection<Item> directionShipments = new ObservableCollection<Item>();
+        private ObservableCollection<Item> directionShipments = new ObservableCollection<Item>();
 
         /// <summary>
         /// Slice sizes are proportional to YValue, with a total of 42. "Six", at 6, takes 6/42,
