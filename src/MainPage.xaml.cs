@@ -67,7 +67,7 @@ namespace SilverlightApplication8
             InitializeComponent();
 
             // Each page fills its own collection, so every page shows the same ten slices.
-            getUserCollection();
+            fillDirectionShipments();
             SeriesMapping directionSpecificMapping = new SeriesMapping();
             directionSpecificMapping.ChartArea = this.directionShippments;
             directionSpecificMapping.SeriesDefinition = new Pie3DSeriesDefinition();
@@ -93,7 +93,7 @@ namespace SilverlightApplication8
         /// Slice sizes are proportional to YValue, with a total of 42. "Six", at 6, takes 6/42,
         /// about 14% of the pie.
         /// </summary>
-        private void getUserCollection()
+        private void fillDirectionShipments()
         {
             directionShipments.Add(new Item { Label = "One", Tooltip = "1", YValue = 2 });
             directionShipments.Add(new Item { Label = "Two", Tooltip = "2", YValue = 3 });
