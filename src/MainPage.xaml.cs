@@ -74,7 +74,7 @@ namespace SilverlightApplication8
             directionSpecificMapping.SeriesDefinition.ShowItemToolTips = true;
             // The lookup yields null when App.xaml defines no such resource, and the labels then
             // keep the default style.
-            directionSpecificMapping.SeriesDefinition.SeriesItemLabelStyle = (Application.Current.Resources["SeriesItemLabelStyle"]) as Style;
+            directionSpecificMapping.SeriesDefinition.SeriesItemLabelStyle = Application.Current.Resources["SeriesItemLabelStyle"] as Style;
 
             // Mapping names must match the Item property names exactly, because the chart resolves
             // them by reflection.
